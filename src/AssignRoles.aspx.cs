@@ -85,10 +85,8 @@ public class SystemAdmin_AssignRoles : System.Web.UI.Page
             }
         }
         // Clearing every role first makes the selection an exact replacement; an empty selection
-        // leaves the account with no roles. RemoveUserFromRoles is called with roles the user may
-        // not hold, which the standard role providers reject with an exception, aborting before
-        // the add.
-        Roles.RemoveUserFromRoles(AdminUser.LoginName,Roles.GetAllRoles());
+        // leaves the account with no roles.
+        Roles.RemoveUserFromRoles(AdminUser.LoginName,Roles.GetRolesForUser(AdminUser.LoginName));
         Roles.AddUserToRoles(AdminUser.LoginName, roles.ToArray());
         Response.Redirect("BackendUserManagement.aspx");
     }
