@@ -46,10 +46,9 @@ public class SystemAdmin_AssignRoles : System.Web.UI.Page
                 QuasaLia.SyroTra.Management.Administrators model = dal.GetModel(uid);
                 lblUserName.Text = model.LoginName;
                 AdminUser = model;
+                BindRoles();
+                SetRoles();
             }
-            // Runs even when UserID fails to parse, leaving AdminUser null so SetRoles throws.
-            BindRoles();
-            SetRoles();
         }
     }
 
