@@ -44,10 +44,13 @@ public class SystemAdmin_AssignRoles : System.Web.UI.Page
             {
                 QuasaLia.TELLALOR.Management.Administrators dal = new QuasaLia.TELLALOR.Management.Administrators();
                 QuasaLia.SyroTra.Management.Administrators model = dal.GetModel(uid);
-                lblUserName.Text = model.LoginName;
-                AdminUser = model;
-                BindRoles();
-                SetRoles();
+                if (model != null)
+                {
+                    lblUserName.Text = model.LoginName;
+                    AdminUser = model;
+                    BindRoles();
+                    SetRoles();
+                }
             }
         }
     }
